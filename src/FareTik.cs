@@ -8,10 +8,6 @@ public class FareTik : MonoBehaviour
 {
 
     #region Degiskenler özel
-    /// <summary>
-    /// These lists are static and only grow in Start, so a reloaded scene adds its boxes again on
-    /// top of the old entries.
-    /// </summary>
     public static System.Collections.Generic.List<GameObject> Kutular = new System.Collections.Generic.List<GameObject>();
     public static System.Collections.Generic.List<GameObject> CivardakiKutular = new System.Collections.Generic.List<GameObject>();
 
@@ -27,6 +23,7 @@ public class FareTik : MonoBehaviour
     {
         //Kutu objelerini yukle
         oyuncu = GameObject.Find("oyuncu");
+        Kutular.Clear();
         foreach (GameObject kutu in GameObject.FindGameObjectsWithTag("Kutu"))
         {
             Kutular.Add(kutu);
