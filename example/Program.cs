@@ -108,12 +108,12 @@ public static class Baslatici
 	}
 
 	/// <summary>
-	/// Where the object is on the screen: a GUITexture stands at a viewport point, the rest under the camera.
+	/// Where the object is on the screen: a GUITexture or GUIText stands at a viewport point, the rest under the camera.
 	/// </summary>
 	static Vector3 EkranNoktasi(GameObject nesne)
 	{
 		Vector3 konum = nesne.transform.position;
-		if (nesne.GetComponent<GUITexture>() != null)
+		if (nesne.GetComponent<GUITexture>() != null || nesne.guiText != null)
 			return new Vector3(konum.x * Screen.width, konum.y * Screen.height, 0);
 		return Camera.main == null ? Vector3.zero : Camera.main.WorldToScreenPoint(konum);
 	}
