@@ -70,7 +70,7 @@ public static class Sahneler
 		}
 
 		Nesne("bulut-1", null, -20, 4).AddComponent<Bulut>().HizX = 2;
-		Nesne("bulut-2", null, 30, 2).AddComponent<Bulut>().HizX = -3;
+		Nesne("bulut-2", null, -54, 2).AddComponent<Bulut>().HizX = -3;
 		GuiDugme<ArkaPlanResim>("arkaplan", null);
 	}
 	#endregion
@@ -130,7 +130,8 @@ public static class Sahneler
 	}
 
 	/// <summary>
-	/// Start at (0,0); the bones at (5,0) and (4,2), reached by the jumper at (4,1).
+	/// Start at (0,0); the bones at (5,0) and (4,2), reached by the jumper at (4,1). The gold at (2,0)
+	/// and the bone at (5,0) keep the walking enemy away from the start until they are taken.
 	/// </summary>
 	static void Asama1(Transform asama)
 	{
@@ -138,6 +139,8 @@ public static class Sahneler
 		for (int x = 0; x <= 9; x++)
 			Kutu<Kutu>(asama, x, 0, "kup-mat-1");
 		Kutu<DusenKutu>(asama, 0, 1);
+		Kutu<Kutu>(asama, 0, 2);
+		Kutu<SihirliKutu>(asama, 1, 1);
 		HareketliKutu hareketli = Kutu<HareketliKutu>(asama, 2, 1);
 		hareketli.XdeHareketEt = false;
 		hareketli.AltSinir = 1;
@@ -148,19 +151,18 @@ public static class Sahneler
 		TasiyanKutu tasiyan = Kutu<TasiyanKutu>(asama, 5, 1);
 		tasiyan.AltSinir = 5;
 		tasiyan.UstSinir = 6;
-		Kutu<SihirliKutu>(asama, 8, 1);
-		Kutu<Kutu>(asama, 8, 2);
-		Kutu<Kutu>(asama, 9, 1);
-		Kutu<Kutu>(asama, 9, 2);
+		for (int x = 7; x <= 9; x++)
+			Kutu<Kutu>(asama, x, 1);
 
 		Esya(asama, "Altin", 2, 0);
 		Esya(asama, "Kemik", 5, 0);
-		Esya(asama, "Mizrak", 3, 1);
 		Esya(asama, "Kemik", 4, 2);
-		Esya(asama, "Saat", 9, 1);
+		Esya(asama, "Saat", 0, 2);
+		Esya(asama, "Mizrak", 3, 1);
+		Esya(asama, "Mizrak", 8, 0);
 
-		// One enemy walks; the other stands alone on a moving box and falls when it leaves.
-		Dusman(asama, "dusman-1", 9, 2);
+		// One enemy walks round the spear; the other stands alone on a moving box and falls when it leaves.
+		Dusman(asama, "dusman-1", 9, 0);
 		HareketliKutu ada = Kutu<HareketliKutu>(asama, 6, 5);
 		ada.AltSinir = 6;
 		ada.UstSinir = 7;
