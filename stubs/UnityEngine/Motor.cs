@@ -71,11 +71,7 @@ namespace UnityEngine
 		{
 			PlayerPrefs.Yukle(ayarDosyasi);
 			Time.timeScale = 1;
-			AudioListener.pause = false;
 			Cikildi = false;
-			Input.basili.Clear();
-			Input.fareBasili = false;
-			QualitySettings.SetQualityLevel(0);
 		}
 
 		public static void SahneKaydet(string ad, Action kurucu) => sahneler[ad] = kurucu;
@@ -118,12 +114,11 @@ namespace UnityEngine
 			foreach (Gecikme g in gecikmeler.Where(g => g.zaman <= Time.zaman).ToList())
 			{
 				gecikmeler.Remove(g);
-				if (g.sahip != null)
-					g.sahip.Cagir(g.ad);
+				g.sahip.Cagir(g.ad);
 			}
 
 			foreach (Rutin r in rutinler.ToList())
-				if (r.sahip == null || !r.sahip.gameObject.activeInHierarchy || (Time.kare > r.kare && Time.zaman >= r.zaman && !r.Adim()))
+				if (!r.sahip.gameObject.activeInHierarchy || (Time.kare > r.kare && Time.zaman >= r.zaman && !r.Adim()))
 					rutinler.Remove(r);
 
 			Cizimler.Clear();
