@@ -103,16 +103,18 @@ public class Oyuncu : MonoBehaviour
 		if(x < 0 || x > 19 || z < 0 || z > 19)
 			return;
 		
-		// Onto the top of the box there, or level into the gap where there is none.
-		Vector3 hedef = new Vector3(x, transform.position.y, z);
-		if(Asama.Kutular[x, z] != null)
-			hedef = Asama.Kutular[x, z].transform.position + oyuncuKonumFark;
-		
 		KutudanAyril();
 		hareketEdiyor = true;
 		StartCoroutine(
-			Hareketlendirme.Hareket(transform, transform.position, hedef, adim == 1 ? 0.25f : 0.4f)
+			Hareketlendirme.Hareket(transform, transform.position, HucreKonumu(x, z), adim == 1 ? 0.25f : 0.4f)
 		);
+	}
+	
+	// Onto the top of the box in that cell, or level into the gap where there is none.
+	Vector3 HucreKonumu(int x, int z)
+	{
+		GameObject kutu = Asama.Kutular[x, z];
+		return kutu != null ? kutu.transform.position + oyuncuKonumFark : new Vector3(x, transform.position.y, z);
 	}
 	
 	void KutudanAyril()
@@ -191,10 +193,7 @@ public class Oyuncu : MonoBehaviour
 	void BaslangicKutusunaGec()
 	{
 		KutudanAyril();
-		transform.position = new Vector3(OyuncuBaslangicX, transform.position.y, OyuncuBaslangicZ);
-		GameObject kutu = Asama.Kutular[OyuncuBaslangicX, OyuncuBaslangicZ];
-		if(kutu != null)
-			transform.position = kutu.transform.position + oyuncuKonumFark;
+		transform.position = HucreKonumu(OyuncuBaslangicX, OyuncuBaslangicZ);
 		HareketBitti();
 	}
 	
