@@ -53,7 +53,7 @@ public static class Baslatici
 		string ad = s.Length > 1 ? satir.Trim().Substring(komut.Length).Trim() : null;
 		float[] sayi = s.Skip(1).Select(k => float.TryParse(k, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
 		bool sayilar = !sayi.Any(float.IsNaN);
-		GameObject nesne = ad == null ? null : Motor.Nesneler.FirstOrDefault(n => n.name == ad && n.activeInHierarchy);
+		GameObject nesne = ad == null ? null : GameObject.Find(ad);
 
 		switch (komut)
 		{
@@ -126,12 +126,15 @@ public static class Baslatici
 		string metin = nesne.GetComponent<TextMesh>()?.text ?? nesne.guiText?.text;
 		if (metin != null)
 			satir += " metin=\"" + metin + "\"";
-		if (nesne.GetComponent<SpriteRenderer>()?.sprite != null)
-			satir += " sprite=" + nesne.GetComponent<SpriteRenderer>().sprite.name;
-		else if (nesne.renderer?.material != null)
-			satir += " materyal=" + nesne.renderer.material.name;
-		if (nesne.renderer != null || nesne.GetComponent<GUITexture>() != null)
-			satir += " gorunur=" + ((nesne.renderer?.enabled ?? false) || (nesne.GetComponent<GUITexture>()?.enabled ?? false) ? "evet" : "hayir");
+		Renderer renderer = nesne.renderer;
+		GUITexture gui = nesne.GetComponent<GUITexture>();
+		Sprite sprite = (renderer as SpriteRenderer)?.sprite;
+		if (sprite != null)
+			satir += " sprite=" + sprite.name;
+		else if (renderer?.material != null)
+			satir += " materyal=" + renderer.material.name;
+		if (renderer != null || gui != null)
+			satir += " gorunur=" + ((renderer?.enabled ?? false) || (gui?.enabled ?? false) ? "evet" : "hayir");
 		return satir;
 	}
 }
