@@ -122,7 +122,7 @@ namespace UnityEngine
 					rutinler.Remove(r);
 
 			Cizimler.Clear();
-			foreach (MonoBehaviour b in Betikler())
+			foreach (MonoBehaviour b in betikler)
 				if (b.basladi && Calisiyor(b))
 					b.Cagir("OnGUI");
 
