@@ -24,6 +24,7 @@ public class FareTik : MonoBehaviour
         //Kutu objelerini yukle
         oyuncu = GameObject.Find("oyuncu");
         Kutular.Clear();
+        CivardakiKutular.Clear();
         foreach (GameObject kutu in GameObject.FindGameObjectsWithTag("Kutu"))
         {
             Kutular.Add(kutu);

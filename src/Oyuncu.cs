@@ -110,11 +110,12 @@ public class Oyuncu : MonoBehaviour
 		);
 	}
 	
-	// Onto the top of the box in that cell, or level into the gap where there is none.
+	// Onto the cell at the height of its box, even while the box still slides there, or level into
+	// the gap where there is none.
 	Vector3 HucreKonumu(int x, int z)
 	{
 		GameObject kutu = Asama.Kutular[x, z];
-		return kutu != null ? kutu.transform.position + oyuncuKonumFark : new Vector3(x, transform.position.y, z);
+		return kutu != null ? new Vector3(x, kutu.transform.position.y, z) + oyuncuKonumFark : new Vector3(x, transform.position.y, z);
 	}
 	
 	void KutudanAyril()

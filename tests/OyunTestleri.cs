@@ -253,7 +253,8 @@ public class OyunTestleri : OyunTesti
 	{
 		Oyna();
 		Yuru("Right", "Right", "Right", "Right", "Right");
-		while (Konum("kutu-5-1").x != 5)
+		// The carrier is still sliding back from (6,1) when the move starts; the move ends on (5,1).
+		while (Asama.Kutular[5, 1] == null || Konum("kutu-5-1").x == 5)
 			K("bekle 0.05");
 		Yuru("Up");
 		Assert.Equal(Hucre(5, 1), OyuncuYeri);
