@@ -90,7 +90,9 @@ public static class Sahneler
 		zaman.UstKatmanSol = Doku("ust-sol", 8);
 		zaman.UstKatmanSag = Doku("ust-sag", 8);
 		zaman.UstKatmanDoseme = Doku("ust-doseme");
-		oyuncu.AddComponent<MaviGosterge>().Dosemeler = new[] { Doku("mavi-0"), Doku("mavi-1"), Doku("mavi-2"), Doku("mavi-3"), Doku("mavi-4") };
+		MaviGosterge mavi = oyuncu.AddComponent<MaviGosterge>();
+		mavi.Gorunur = true;
+		mavi.Dosemeler = new[] { Doku("mavi-0"), Doku("mavi-1"), Doku("mavi-2"), Doku("mavi-3"), Doku("mavi-4") };
 
 		GameObject kameraman = Nesne("kameraman");
 		kameraman.AddComponent<Kameraman>();
@@ -135,7 +137,8 @@ public static class Sahneler
 	/// </summary>
 	static void Asama1(Transform asama)
 	{
-		asama.gameObject.AddComponent<AsamaBilgileri>();
+		// The first move is to the right, so the hint shows a swipe from left to right.
+		asama.gameObject.AddComponent<AsamaBilgileri>().HareketAdi = "SoldanSaga";
 		for (int x = 0; x <= 9; x++)
 			Kutu<Kutu>(asama, x, 0, "kup-mat-1");
 		Kutu<DusenKutu>(asama, 0, 1);

@@ -6,6 +6,7 @@ public class AsamaBilgileri : MonoBehaviour
 	public int OyuncuBaslangicX = 0;
 	public int OyuncuBaslangicZ = 0;
 	public int Sure = 120;
+	public string HareketAdi = "";
 	
 	// Use this for initialization
 	void Start () {
@@ -20,5 +21,6 @@ public class AsamaBilgileri : MonoBehaviour
 		Oyuncu.OyuncuBaslangicX = OyuncuBaslangicX;
 		Oyuncu.OyuncuBaslangicZ = OyuncuBaslangicZ;
 		Asama.KalanZaman = Sure;
+		DokunmaEgitmeni.HareketAdi = HareketAdi;
 	}
 }

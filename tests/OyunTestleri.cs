@@ -421,18 +421,17 @@ public class OyunTestleri : OyunTesti
 		Motor.Cizim dolgu = Motor.Cizimler.Single(c => c.Icerik == "ust-doseme");
 		Assert.InRange(dolgu.Alan.width, 58, 60);
 		Assert.Contains(Motor.Cizimler, c => c.Icerik == "x10");
-		Assert.DoesNotContain(Motor.Cizimler, c => c.Icerik.StartsWith("mavi"));
-
-		N("oyuncu").GetComponent<MaviGosterge>().GostergeGoster();
-		K("bekle 0.1");
 		Assert.Contains(Motor.Cizimler, c => c.Icerik == "mavi-2");
+
+		N("oyuncu").GetComponent<MaviGosterge>().GostergeGizle();
+		K("bekle 0.1");
+		Assert.DoesNotContain(Motor.Cizimler, c => c.Icerik.StartsWith("mavi"));
 	}
 
 	[Fact]
 	public void GostergelerSinirlardaKalir()
 	{
 		Oyna();
-		N("oyuncu").GetComponent<MaviGosterge>().GostergeGoster();
 		K("tikla DuraklatButon");
 
 		Asama.KalanZaman = 120;
@@ -449,7 +448,7 @@ public class OyunTestleri : OyunTesti
 	[Fact]
 	public void DokunmaEgitmeniUcSaniyedeBirKayar()
 	{
-		DokunmaEgitmeni.HareketAdi = "SoldanSaga";
+		Yeniden("ASAMA-1=1");
 		Oyna();
 		GUITexture ipucu = N("Dokunma Eğitmeni").GetComponent<GUITexture>();
 		K("bekle 2.7");
@@ -463,6 +462,15 @@ public class OyunTestleri : OyunTesti
 		Assert.Equal(new Vector3(0.6f, 0, 0), Konum("Dokunma Eğitmeni"));
 		K("bekle 0.3");
 		Assert.False(ipucu.enabled);
+
+		// Level 2 names no gesture, so the hint of level 1 does not show there.
+		K("tikla DuraklatButon", "tikla menu-asamasec", "bekle 0.1", "tikla asama-buton-2", "bekle 0.4");
+		Assert.Equal(2, Asama.AsamaNo);
+		for (int i = 0; i < 20; i++)
+		{
+			K("bekle 0.2");
+			Assert.False(N("Dokunma Eğitmeni").GetComponent<GUITexture>().enabled);
+		}
 	}
 	#endregion
 }
