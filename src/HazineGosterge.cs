@@ -50,16 +50,15 @@ public class HazineGosterge : MonoBehaviour {
         //altın sayısı yazısı
         GUI.TextArea(new Rect(x + 40, 25, 50, 50), "x" + Asama.toplamAltinSayisi, Stil);
         //isim yazısı
-        GUI.TextArea(new Rect(10, 125, 50, 50), isim, Stil);
+        GUI.TextArea(new Rect(10, 125, 50, 50), isim.Substring(0, System.Math.Min(60, isim.Length)), Stil);
 
-        // Each further line starts 60 characters later and shows the whole rest of the string, so
-        // long text repeats across lines.
+        // Each further line shows the next 60 characters of the string.
         if (isim.Length > 60)
-            GUI.TextArea(new Rect(10, 155, 50, 50), isim.Substring(60), Stil);
+            GUI.TextArea(new Rect(10, 155, 50, 50), isim.Substring(60, System.Math.Min(60, isim.Length - 60)), Stil);
         if (isim.Length > 120)
-            GUI.TextArea(new Rect(10, 180, 50, 50), isim.Substring(120), Stil);
+            GUI.TextArea(new Rect(10, 180, 50, 50), isim.Substring(120, System.Math.Min(60, isim.Length - 120)), Stil);
         if (isim.Length > 180)
-            GUI.TextArea(new Rect(10, 205, 50, 50), isim.Substring(180), Stil);
+            GUI.TextArea(new Rect(10, 205, 50, 50), isim.Substring(180, System.Math.Min(60, isim.Length - 180)), Stil);
 
         
     }
