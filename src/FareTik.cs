@@ -14,7 +14,7 @@ public class FareTik : MonoBehaviour
     private GameObject oyuncu;
     private GameObject oncekiKutu;
     #endregion
-    #region Deðiþkenler
+    #region Değişkenler
     public Material[] materyaller;
     #endregion
 
@@ -37,7 +37,7 @@ public class FareTik : MonoBehaviour
 	
 	void Update () 
 	{
-        //Eðer dokunulursa
+        //Eğer dokunulursa
         if (Input.GetMouseButtonDown(0))
         {
             RaycastHit hit = new RaycastHit();
@@ -85,12 +85,12 @@ public class FareTik : MonoBehaviour
         if (gidilecekKutu == null)
             return;
 
-        //Eðer bir önceki kutu seçili ise, iki kutu arasýndaysak uzak kutulara gitmemeli
+        //Eğer bir önceki kutu seçili ise, iki kutu arasındaysak uzak kutulara gitmemeli
         if (oncekiKutu != null)
         {
             float fark_x = oncekiKutu.transform.position.x - gidilecekKutu.transform.position.x;
             float fark_z = oncekiKutu.transform.position.z - gidilecekKutu.transform.position.z;
-            //eðer tek yönlülerde gitmiyosak
+            //eğer tek yönlülerde gitmiyosak
             if (fark_x != 0 && fark_z != 0)
             {
                 return;
@@ -103,10 +103,10 @@ public class FareTik : MonoBehaviour
         }
 
         CivardakiKutulariSifirla();
-        //Yanýndaki kutulari belirle
+        //Yanındaki kutulari belirle
         foreach (GameObject k in Kutular)
         {
-            //eðer taram(X,Z + 1)
+            //eğer taram(X,Z + 1)
             if (k.transform.position.x == X && Mathf.Abs(k.transform.position.z - Z) == 1)
             {
                 // Neighbours get material 2, the target gets 1 and the rest go back to 0, so
@@ -114,7 +114,7 @@ public class FareTik : MonoBehaviour
                 CivardakiKutular.Add(k);
                 k.renderer.material = materyaller[2];
             }
-            //eðer taram(X + 1,Z)
+            //eğer taram(X + 1,Z)
             else if (k.transform.position.z == Z && Mathf.Abs(k.transform.position.x - X) == 1)
             {
                 CivardakiKutular.Add(k);

@@ -33,17 +33,17 @@ public class HareketliKutu : MonoBehaviour
 	}
 	void Update ()
 	{
-        //sürekliden beri geçen zamaný hesapla
+        //sürekliden beri geçen zamanı hesapla
 
         gecenZaman += Time.deltaTime;
 
-        //eðer belirlenen süre doldu ise
+        //eğer belirlenen süre doldu ise
         if (gecenZaman >= BeklemeSuresi)
         {
             gecenZaman = 0f;
             //siraIndex'i giderek büyüt veya küçült
             siraIndex += yon;
-            //siranýn üst sýnýra veya alt sýnýra geldiði durumları denetle
+            //siranın üst sınıra veya alt sınıra geldiği durumları denetle
             if (siraIndex >= UstSinir)
             {
                 siraIndex = UstSinir; yon = -1;
@@ -52,7 +52,7 @@ public class HareketliKutu : MonoBehaviour
             {
                 siraIndex = AltSinir; yon = 1;
             }
-            //eski bulunduðu yerden kaldýr
+            //eski bulunduğu yerden kaldır
             int eskX = Mathf.RoundToInt(transform.position.x);
             int eskZ = Mathf.RoundToInt(transform.position.z);
 
@@ -69,7 +69,7 @@ public class HareketliKutu : MonoBehaviour
             {
                 eskZ = siraIndex;
             }
-            //hareketi baþlat
+            //hareketi başlat
             Vector3 sonKonum = new Vector3(eskX, transform.position.y, eskZ);
             StartCoroutine(Hareketlendirme.Hareket(transform, transform.position, sonKonum, 0.175f));
 

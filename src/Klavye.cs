@@ -31,7 +31,7 @@ public class Klavye : MonoBehaviour {
 	{
     Oyuncu.Sahip.Hareket(3);
 	}
-    //Zýplama
+    //Zıplama
     if (Input.GetKeyDown(KeyCode.Space))
 	{
 	  Oyuncu.Sahip.Zipla();

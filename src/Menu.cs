@@ -12,7 +12,7 @@ public class Menu : MonoBehaviour
 
     #endregion
 
-    #region Degiskenler deðiþkenler
+    #region Degiskenler değişkenler
     public static Menu Sahip;
     #endregion
 
@@ -76,7 +76,7 @@ public class Menu : MonoBehaviour
         // timeScale 0 stops Time.deltaTime timers and movement; coroutines waiting on
         // WaitForSeconds stop too.
         Time.timeScale = 0;
-        //diðer gozuken butonlarý saklama
+        //diğer gozuken butonları saklama
         GameObject.Find("DuraklatButon").GetComponent<GUITexture>().enabled = false;
         GameObject.Find("Dokunma Eğitmeni").GetComponent<GUITexture>().enabled = false;
         //menüyü gösterme
@@ -97,7 +97,7 @@ public class Menu : MonoBehaviour
         Time.timeScale = 1;
         Duraklatildi = false;
         Oyuncu.Sahip.GetComponents<AudioSource>()[0].Play();
-        //duraklatma butonu görünür yapýlýyor
+        //duraklatma butonu görünür yapılıyor
         GameObject.Find("DuraklatButon").GetComponent<GUITexture>().enabled = true;
         Ses.MenuButonTik();
         GameObject menu = GameObject.Find("Menu");

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class SihirliKutu : MonoBehaviour 
 {
-    #region Degiskenler deðiþkenler Sadece Inspectorden
+    #region Degiskenler değişkenler Sadece Inspectorden
     public Vector3 IlkKonum;
     #endregion
 
@@ -27,7 +27,7 @@ public class SihirliKutu : MonoBehaviour
 
     void Start()
     {
-        //diðer sihirli kutuya bu kutuyu ekle
+        //diğer sihirli kutuya bu kutuyu ekle
         SihirliKutular.Add(this);
 
         // The Inspector value of IlkKonum is replaced by the start position; it is where the
@@ -43,16 +43,16 @@ public class SihirliKutu : MonoBehaviour
         if (OyuncuUstundeMi == true)
         {
             OyuncuUstundeGececekZaman -= Time.deltaTime;
-            //eðer oyuncunun üstündeysek bir süreliðine sonra düþmemiz gerek
+            //eğer oyuncunun üstündeysek bir süreliğine sonra düşmemiz gerek
 
             if (OyuncuUstundeGececekZaman < 0f)
             {
-                //aþaðý düþmezsen gereksiz tekrarlamalar olmasýn diye kontrol
+                //aşağı düşmezsen gereksiz tekrarlamalar olmasın diye kontrol
                 if (OyuncuDusecek == false)
                 {
                     OyuncuDusecek = true;
                     Gorunur = false;
-                    //yavaþça düþür.
+                    //yavaşça düşür.
                     StartCoroutine(Hareketlendirme.SaydamlikDegistir(this.transform, 0.7f, 0f, 0.3f));
                 }
                 //kutu kaybolduktan sonra oyuncu aşağıya düşer
@@ -68,15 +68,15 @@ public class SihirliKutu : MonoBehaviour
     #endregion
 
     #region methods özel
-    //istati metoddan çaðýrýlacak ve oyuncu nerede olursa olsun kendi konumunu hesaplayabilecektir
+    //istati metoddan çağırılacak ve oyuncu nerede olursa olsun kendi konumunu hesaplayabilecektir
     public void OyuncuKonumuDegistiHesapla(int OyuncuX, int OyuncuZ)
     {
         //konumu tam sayıya yuvarla
         int x = Mathf.RoundToInt(transform.position.x);
         int z = Mathf.RoundToInt(transform.position.z);
 
-        //eger ayný hizada veya bitisik hizada ise görünür yap yoksa gizle
-        //ayný hizada
+        //eger aynı hizada veya bitisik hizada ise görünür yap yoksa gizle
+        //aynı hizada
         if ((x == OyuncuX && z == OyuncuZ) ||
             //bitisik hizada
             (x == OyuncuX && System.Math.Abs(z - OyuncuZ) == 1) ||

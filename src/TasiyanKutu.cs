@@ -33,17 +33,17 @@ public class TasiyanKutu : MonoBehaviour
     }
     void Update()
     {
-        //sürekliden beri geçen zamaný hesapla
+        //sürekliden beri geçen zamanı hesapla
 
         gecenZaman += Time.deltaTime;
 
-        //eðer belirlenen süre doldu ise
+        //eğer belirlenen süre doldu ise
         if (gecenZaman >= BeklemeSuresi)
         {
             gecenZaman = 0f;
             //siraIndex'i giderek büyüt veya küçült
             siraIndex += yon;
-            //siranýn üst sýnýra veya alt sýnýra geldiði durumlarý denetle
+            //siranın üst sınıra veya alt sınıra geldiği durumları denetle
             if (siraIndex >= UstSinir)
             {
                 siraIndex = UstSinir; yon = -1;
@@ -52,7 +52,7 @@ public class TasiyanKutu : MonoBehaviour
             {
                 siraIndex = AltSinir; yon = 1;
             }
-            //eski bulunduðu yerden kaldýr
+            //eski bulunduğu yerden kaldır
             int eskX = Mathf.RoundToInt(transform.position.x);
             int eskZ = Mathf.RoundToInt(transform.position.z);
 
@@ -67,7 +67,7 @@ public class TasiyanKutu : MonoBehaviour
             {
                 eskZ = siraIndex;
             }
-            //hareketi baþlat
+            //hareketi başlat
             Vector3 sonKonum = new Vector3(eskX, transform.position.y, eskZ);
             // The two extra flags here seem to trigger Hareket on each step so the player is moved
             // along.
