@@ -69,8 +69,8 @@ public class TasiyanKutu : MonoBehaviour
             }
             //hareketi başlat
             Vector3 sonKonum = new Vector3(eskX, transform.position.y, eskZ);
-            // The two extra flags here seem to trigger Hareket on each step so the player is moved
-            // along.
+            // The two flags send Hareket each frame, so the player is carried along, and
+            // HareketBitti at the end.
             StartCoroutine(Hareketlendirme.Hareket(transform, transform.position, sonKonum, 0.175f, true, true));
 
             Asama.Kutular[eskX, eskZ] = this.gameObject;
